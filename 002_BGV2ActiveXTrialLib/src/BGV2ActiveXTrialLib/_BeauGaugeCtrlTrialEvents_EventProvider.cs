@@ -116,6 +116,44 @@ namespace BGV2ActiveXTrialLib
             }
         }
         
+        event _BeauGaugeCtrlTrialEvents_ValueChangeEventHandler _BeauGaugeCtrlTrialEvents_Event.ValueChange
+        {
+            add
+            {
+                this.add_ValueChange(value);
+            }
+            remove
+            {
+                this.remove_ValueChange(value);
+            }
+        }
+        
+        /// <summary>
+        /// Unadvises every sink still connected and releases the connection point
+        /// </summary>
+        private void Finalize()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if ((this.m_ConnectionPoint != null))
+                {
+                    foreach (_BeauGaugeCtrlTrialEvents_SinkHelper tmpSink in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
         /// <summary>
         /// Initializes a new instance of the helper class, with the object that implements the IConnectionPointContainer object
         /// </summary>

@@ -5,6 +5,5 @@ namespace BGV2ActiveXTrialLib
     /// Summary for _BeauGaugeCtrlTrialEvents_ValueChangeEventHandler
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void _BeauGaugeCtrlTrialEvents_ValueChangeEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sName, double fValue);
 }
