@@ -4,7 +4,6 @@
 // ActiveX (AxHost.CreateHandle throws NotSupportedException), so this plain control takes its place:
 // it keeps the values and plots it is given, raises ValueChange and paints them as text and lines.
 // It draws no gauge designs; it refuses every licence.
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
