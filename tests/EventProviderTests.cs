@@ -56,6 +56,7 @@ namespace BeauGauge.Tests
             _BeauGaugeCtrlTrialEvents_ValueChangeEventHandler firstHandler = (name, value) => first.Add(name + "=" + value);
             _BeauGaugeCtrlTrialEvents_ValueChangeEventHandler secondHandler = (name, value) => second.Add(name + "=" + value);
 
+            events.ValueChange -= firstHandler;
             events.ValueChange += firstHandler;
             events.ValueChange += secondHandler;
             Assert.Equal(typeof(_BeauGaugeCtrlTrialEvents).GUID, container.AskedFor);

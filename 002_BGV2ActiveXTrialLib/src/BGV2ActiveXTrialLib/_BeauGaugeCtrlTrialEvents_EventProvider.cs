@@ -85,7 +85,7 @@ namespace BGV2ActiveXTrialLib
             System.Threading.Monitor.Enter(this);
             try
             {
-                int tmpCount = this.m_aEventSinkHelpers.Count;
+                int tmpCount = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int i = 0;
                 if ((0 < tmpCount))
                 {
