@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Reflection.Emit;
 
 namespace BeauGaugeExample017
 {
@@ -18,8 +17,8 @@ namespace BeauGaugeExample017
       private System.Windows.Forms.Timer timer2;
       private System.ComponentModel.IContainer components;
 
-      double f1 = 0;
-      bool b = true;
+      double fPointer1 = 0;
+      bool bNextIndicatorOn = true;
     
       public Form1()
       {
@@ -166,22 +165,22 @@ namespace BeauGaugeExample017
 
       private void timer1_Tick(object sender, EventArgs e)
       {
-         axBeauGaugeCtrlTrial1.SetValue ( "Pointer1", f1 );
-		 axBeauGaugeCtrlTrial5.SetValue ( "Pointer1", f1 );
+         axBeauGaugeCtrlTrial1.SetValue ( "Pointer1", fPointer1 );
+		 axBeauGaugeCtrlTrial5.SetValue ( "Pointer1", fPointer1 );
 
-		 f1 += 1;
-         if ( f1 > 1e2 )
-            f1 = 0;
+		 fPointer1 += 1;
+         if ( fPointer1 > 100 )
+            fPointer1 = 0;
       }
 
       private void timer2_Tick(object sender, EventArgs e)
       {
-         if ( b )
+         if ( bNextIndicatorOn )
             axBeauGaugeCtrlTrial4.SetValue("ImageStateIndicator1", 1.0);
          else
             axBeauGaugeCtrlTrial4.SetValue("ImageStateIndicator1", 0.0);
 
-		 b = !b;
+		 bNextIndicatorOn = !bNextIndicatorOn;
       }
    }
 }
