@@ -28,25 +28,9 @@ namespace BGV2ActiveXTrialLib
         private void Init()
         {
             System.Runtime.InteropServices.UCOMIConnectionPoint tmpConnectionPoint = null;
-            System.Guid tmpIID = new System.Guid(new byte[] {
-                        209, 
-                        199, 
-                        107, 
-                        31, 
-                        166, 
-                        128, 
-                        232, 
-                        68, 
-                        181, 
-                        150, 
-                        59, 
-                        164, 
-                        77, 
-                        82, 
-                        205, 
-                        16});
+            System.Guid tmpIID = typeof(_BeauGaugeCtrlTrialEvents).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(tmpConnectionPoint));
+            this.m_ConnectionPoint = tmpConnectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
         
@@ -93,7 +77,7 @@ namespace BGV2ActiveXTrialLib
                     {
                         _BeauGaugeCtrlTrialEvents_SinkHelper tmpSink = ((_BeauGaugeCtrlTrialEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                         if (((tmpSink.m_ValueChangeDelegate != null) 
-                                    && (tmpSink.m_ValueChangeDelegate.Equals(handler) == true)))
+                                    && tmpSink.m_ValueChangeDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
@@ -164,7 +148,7 @@ namespace BGV2ActiveXTrialLib
             m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(container));
         }
 
-        #region IDispose
+        #region IDisposable
         /// <summary>
         /// Disposes the helper class 
         /// </summary>
